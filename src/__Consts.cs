@@ -2,7 +2,6 @@
  * Holds compile-time strings for the support package's name, version and archive URL.
  */
 using System;
-using Android.App;
 
 internal static class __Consts {
 	public const string SupportUrl = "https://dl-ssl.google.com/android/repository/support_r20.zip";

@@ -11,7 +11,6 @@
 using System;
 using System.Collections.Generic;
 using Android.OS;
-using Android.Media;
 using Android.Content;
 using Android.Runtime;
 
