@@ -195,44 +195,35 @@ namespace Android.Runtime {
 			CheckException (env);
 		}
 
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
+		// A Call<Type>MethodA of the function table, whose result is a T.
+		static T Call<T> (int slot, IntPtr target, IntPtr jmethod, JValue[] parms) where T : unmanaged
 		{
 			IntPtr env = Env;
-			IntPtr result;
+			T result;
 			fixed (JValue* args = parms)
-				result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Function (env, CallObjectMethodASlot)) (env, jobject, jmethod, args);
+				result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, T>) Function (env, slot)) (env, target, jmethod, args);
 			CheckException (env);
 			return result;
+		}
+
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
+		{
+			return Call<IntPtr> (CallObjectMethodASlot, jobject, jmethod, parms);
 		}
 
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
 		{
-			IntPtr env = Env;
-			byte result;
-			fixed (JValue* args = parms)
-				result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, byte>) Function (env, CallBooleanMethodASlot)) (env, jobject, jmethod, args);
-			CheckException (env);
-			return result != 0;
+			return Call<byte> (CallBooleanMethodASlot, jobject, jmethod, parms) != 0;
 		}
 
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
 		{
-			IntPtr env = Env;
-			int result;
-			fixed (JValue* args = parms)
-				result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, int>) Function (env, CallIntMethodASlot)) (env, jobject, jmethod, args);
-			CheckException (env);
-			return result;
+			return Call<int> (CallIntMethodASlot, jobject, jmethod, parms);
 		}
 
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
 		{
-			IntPtr env = Env;
-			long result;
-			fixed (JValue* args = parms)
-				result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, long>) Function (env, CallLongMethodASlot)) (env, jobject, jmethod, args);
-			CheckException (env);
-			return result;
+			return Call<long> (CallLongMethodASlot, jobject, jmethod, parms);
 		}
 
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
@@ -245,12 +236,7 @@ namespace Android.Runtime {
 
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms)
 		{
-			IntPtr env = Env;
-			IntPtr result;
-			fixed (JValue* args = parms)
-				result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Function (env, CallStaticObjectMethodASlot)) (env, jclass, jmethod, args);
-			CheckException (env);
-			return result;
+			return Call<IntPtr> (CallStaticObjectMethodASlot, jclass, jmethod, parms);
 		}
 
 		// Allocates the Java object; FinishCreateInstance then runs its constructor on it.
