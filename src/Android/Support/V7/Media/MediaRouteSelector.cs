@@ -187,16 +187,16 @@ namespace Android.Support.V7.Media {
 		static IntPtr id_matchesControlFilters_Ljava_util_List_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaRouteSelector']/method[@name='matchesControlFilters' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;android.content.IntentFilter&gt;']]"
 		[Register ("matchesControlFilters", "(Ljava/util/List;)Z", "")]
-		public bool MatchesControlFilters (System.Collections.Generic.IList<Android.Content.IntentFilter> p0)
+		public bool MatchesControlFilters (System.Collections.Generic.IList<Android.Content.IntentFilter> controlFilters)
 		{
 			if (id_matchesControlFilters_Ljava_util_List_ == IntPtr.Zero)
 				id_matchesControlFilters_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "matchesControlFilters", "(Ljava/util/List;)Z");
 			// Converts the managed list of IntentFilters into a Java list held by a local
 			// reference. The reference lives only for the duration of the call and is deleted
 			// before the result is returned.
-			IntPtr native_p0 = Android.Runtime.JavaList<Android.Content.IntentFilter>.ToLocalJniHandle (p0);
-			bool __ret = JNIEnv.CallBooleanMethod (Handle, id_matchesControlFilters_Ljava_util_List_, new JValue (native_p0));
-			JNIEnv.DeleteLocalRef (native_p0);
+			IntPtr native_controlFilters = Android.Runtime.JavaList<Android.Content.IntentFilter>.ToLocalJniHandle (controlFilters);
+			bool __ret = JNIEnv.CallBooleanMethod (Handle, id_matchesControlFilters_Ljava_util_List_, new JValue (native_controlFilters));
+			JNIEnv.DeleteLocalRef (native_controlFilters);
 			return __ret;
 		}
 
@@ -286,16 +286,16 @@ namespace Android.Support.V7.Media {
 			static IntPtr id_addControlCategories_Ljava_util_Collection_;
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaRouteSelector.Builder']/method[@name='addControlCategories' and count(parameter)=1 and parameter[1][@type='java.util.Collection&lt;java.lang.String&gt;']]"
 			[Register ("addControlCategories", "(Ljava/util/Collection;)Landroid/support/v7/media/MediaRouteSelector$Builder;", "")]
-			public unsafe Android.Support.V7.Media.MediaRouteSelector.Builder AddControlCategories (System.Collections.Generic.ICollection<string> p0)
+			public unsafe Android.Support.V7.Media.MediaRouteSelector.Builder AddControlCategories (System.Collections.Generic.ICollection<string> categories)
 			{
 				if (id_addControlCategories_Ljava_util_Collection_ == IntPtr.Zero)
 					id_addControlCategories_Ljava_util_Collection_ = JNIEnv.GetMethodID (class_ref, "addControlCategories", "(Ljava/util/Collection;)Landroid/support/v7/media/MediaRouteSelector$Builder;");
 				// Copies the managed collection into a Java collection held by a local reference,
 				// which is deleted once the call returns. The Builder that Java returns is wrapped
 				// through GetObject, so chained calls run on whatever builder Java hands back.
-				IntPtr native_p0 = Android.Runtime.JavaCollection<string>.ToLocalJniHandle (p0);
-				Android.Support.V7.Media.MediaRouteSelector.Builder __ret = Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector.Builder> (JNIEnv.CallObjectMethod (Handle, id_addControlCategories_Ljava_util_Collection_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.DeleteLocalRef (native_p0);
+				IntPtr native_categories = Android.Runtime.JavaCollection<string>.ToLocalJniHandle (categories);
+				Android.Support.V7.Media.MediaRouteSelector.Builder __ret = Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector.Builder> (JNIEnv.CallObjectMethod (Handle, id_addControlCategories_Ljava_util_Collection_, new JValue (native_categories)), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.DeleteLocalRef (native_categories);
 				return __ret;
 			}
 

@@ -135,16 +135,16 @@ namespace Android.Support.V7.Media
 		static IntPtr id_fromBundle_Landroid_os_Bundle_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus']/method[@name='fromBundle' and count(parameter)=1 and parameter[1][@type='android.os.Bundle']]"
 		[Register ("fromBundle", "(Landroid/os/Bundle;)Landroid/support/v7/media/MediaSessionStatus;", "")]
-		public unsafe static global::Android.Support.V7.Media.MediaSessionStatus FromBundle (global::Android.OS.Bundle p0)
+		public unsafe static global::Android.Support.V7.Media.MediaSessionStatus FromBundle (global::Android.OS.Bundle bundle)
 		{
 			// FromBundle is static, so its ID comes from GetStaticMethodID and the call goes to
-			// class_ref instead of an instance Handle; p0 travels as a JValue holding the Bundle's
+			// class_ref instead of an instance Handle; bundle travels as a JValue holding the Bundle's
 			// Java reference.
 			if (id_fromBundle_Landroid_os_Bundle_ == IntPtr.Zero)
 				id_fromBundle_Landroid_os_Bundle_ = JNIEnv.GetStaticMethodID (class_ref, "fromBundle", "(Landroid/os/Bundle;)Landroid/support/v7/media/MediaSessionStatus;");
 			// The returned reference is wrapped with TransferLocalRef, so the new
 			// MediaSessionStatus owns it.
-			global::Android.Support.V7.Media.MediaSessionStatus __ret = global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fromBundle_Landroid_os_Bundle_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			global::Android.Support.V7.Media.MediaSessionStatus __ret = global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fromBundle_Landroid_os_Bundle_, new JValue (bundle)), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
 
@@ -175,7 +175,7 @@ namespace Android.Support.V7.Media
 			static IntPtr id_ctor_I;
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']/constructor[@name='MediaSessionStatus.Builder' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register (".ctor", "(I)V", "")]
-			public unsafe Builder (int p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Builder (int sessionState) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// The base constructor runs with IntPtr.Zero, so Handle is normally still zero
 				// here; if it is already set, a Java object is already bound and the constructor
@@ -184,25 +184,25 @@ namespace Android.Support.V7.Media
 					return;
 
 				if (GetType () != typeof (Builder)) {
-					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(I)V", new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "(I)V", new JValue (p0));
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(I)V", new JValue (sessionState)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(I)V", new JValue (sessionState));
 					return;
 				}
 
 				// Resolves the Java constructor that takes one int. It then creates the Java
 				// Builder in two steps: StartCreateInstance allocates it, SetHandle takes
 				// ownership of the local reference, and FinishCreateInstance runs the constructor
-				// with p0.
+				// with sessionState.
 				if (id_ctor_I == IntPtr.Zero)
 					id_ctor_I = JNIEnv.GetMethodID (class_ref, "<init>", "(I)V");
-				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_I, new JValue (p0));
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_I, new JValue (sessionState)), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_I, new JValue (sessionState));
 			}
 
 			static IntPtr id_ctor_Landroid_support_v7_media_MediaSessionStatus_;
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']/constructor[@name='MediaSessionStatus.Builder' and count(parameter)=1 and parameter[1][@type='android.support.v7.media.MediaSessionStatus']]"
 			[Register (".ctor", "(Landroid/support/v7/media/MediaSessionStatus;)V", "")]
-			public unsafe Builder (global::Android.Support.V7.Media.MediaSessionStatus p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Builder (global::Android.Support.V7.Media.MediaSessionStatus status) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Same guard as in the int constructor: an already bound Handle means no new Java
 				// object is made.
@@ -210,8 +210,8 @@ namespace Android.Support.V7.Media
 					return;
 
 				if (GetType () != typeof (Builder)) {
-					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/support/v7/media/MediaSessionStatus;)V", new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "(Landroid/support/v7/media/MediaSessionStatus;)V", new JValue (p0));
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/support/v7/media/MediaSessionStatus;)V", new JValue (status)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroid/support/v7/media/MediaSessionStatus;)V", new JValue (status));
 					return;
 				}
 
@@ -219,8 +219,8 @@ namespace Android.Support.V7.Media
 				// existing MediaSessionStatus, passed as a JValue carrying its Java reference.
 				if (id_ctor_Landroid_support_v7_media_MediaSessionStatus_ == IntPtr.Zero)
 					id_ctor_Landroid_support_v7_media_MediaSessionStatus_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/support/v7/media/MediaSessionStatus;)V");
-				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_media_MediaSessionStatus_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_media_MediaSessionStatus_, new JValue (p0));
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_media_MediaSessionStatus_, new JValue (status)), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_media_MediaSessionStatus_, new JValue (status));
 			}
 
 			static IntPtr id_build;
@@ -238,7 +238,7 @@ namespace Android.Support.V7.Media
 			static IntPtr id_setExtras_Landroid_os_Bundle_;
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']/method[@name='setExtras' and count(parameter)=1 and parameter[1][@type='android.os.Bundle']]"
 			[Register ("setExtras", "(Landroid/os/Bundle;)Landroid/support/v7/media/MediaSessionStatus$Builder;", "")]
-			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetExtras (global::Android.OS.Bundle p0)
+			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetExtras (global::Android.OS.Bundle extras)
 			{
 				if (id_setExtras_Landroid_os_Bundle_ == IntPtr.Zero)
 					id_setExtras_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "setExtras", "(Landroid/os/Bundle;)Landroid/support/v7/media/MediaSessionStatus$Builder;");
@@ -246,44 +246,44 @@ namespace Android.Support.V7.Media
 				// object, which lets calls chain. For example, new
 				// Builder(x).SetSessionState(MediaSessionStatus.SessionStateEnded).SetQueuePaused(true).Build()
 				// passes 1 and true to Java before building.
-				global::Android.Support.V7.Media.MediaSessionStatus.Builder __ret = global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setExtras_Landroid_os_Bundle_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				global::Android.Support.V7.Media.MediaSessionStatus.Builder __ret = global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setExtras_Landroid_os_Bundle_, new JValue (extras)), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
 
 			static IntPtr id_setQueuePaused_Z;
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']/method[@name='setQueuePaused' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[Register ("setQueuePaused", "(Z)Landroid/support/v7/media/MediaSessionStatus$Builder;", "")]
-			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetQueuePaused (bool p0)
+			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetQueuePaused (bool queuePaused)
 			{
 				if (id_setQueuePaused_Z == IntPtr.Zero)
 					id_setQueuePaused_Z = JNIEnv.GetMethodID (class_ref, "setQueuePaused", "(Z)Landroid/support/v7/media/MediaSessionStatus$Builder;");
 				// The bool passes through JValue as the Java boolean that the (Z) signature
 				// expects.
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setQueuePaused_Z, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setQueuePaused_Z, new JValue (queuePaused)), JniHandleOwnership.TransferLocalRef);
 			}
 
 			static IntPtr id_setSessionState_I;
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']/method[@name='setSessionState' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("setSessionState", "(I)Landroid/support/v7/media/MediaSessionStatus$Builder;", "")]
-			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetSessionState (int p0)
+			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetSessionState (int sessionState)
 			{
 				if (id_setSessionState_I == IntPtr.Zero)
 					id_setSessionState_I = JNIEnv.GetMethodID (class_ref, "setSessionState", "(I)Landroid/support/v7/media/MediaSessionStatus$Builder;");
-				// p0 is passed on as given; nothing in this wrapper limits it to the 0, 1 or 2 of
+				// sessionState is passed on as given; nothing in this wrapper limits it to the 0, 1 or 2 of
 				// the SessionState constants.
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setSessionState_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setSessionState_I, new JValue (sessionState)), JniHandleOwnership.TransferLocalRef);
 			}
 
 			static IntPtr id_setTimestamp_J;
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']/method[@name='setTimestamp' and count(parameter)=1 and parameter[1][@type='long']]"
 			[Register ("setTimestamp", "(J)Landroid/support/v7/media/MediaSessionStatus$Builder;", "")]
-			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetTimestamp (long p0)
+			public unsafe global::Android.Support.V7.Media.MediaSessionStatus.Builder SetTimestamp (long timestamp)
 			{
 				if (id_setTimestamp_J == IntPtr.Zero)
 					id_setTimestamp_J = JNIEnv.GetMethodID (class_ref, "setTimestamp", "(J)Landroid/support/v7/media/MediaSessionStatus$Builder;");
-				// p0 goes to Java as a 64-bit long that matches the (J) signature; this wrapper
+				// timestamp goes to Java as a 64-bit long that matches the (J) signature; this wrapper
 				// sets no unit or range for it.
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setTimestamp_J, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setTimestamp_J, new JValue (timestamp)), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
