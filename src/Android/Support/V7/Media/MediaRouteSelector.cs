@@ -35,8 +35,7 @@ namespace Android.Support.V7.Media {
 			get {
 				if (EMPTY_jfieldId == IntPtr.Zero)
 					EMPTY_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "EMPTY", "Landroid/support/v7/media/MediaRouteSelector;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, EMPTY_jfieldId);
-				return Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector> (__ret, JniHandleOwnership.TransferLocalRef);
+				return Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector> (JNIEnv.GetStaticObjectField (class_ref, EMPTY_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			// Turns the wrapper into a new local JNI reference, stores it in the Java static
 			// field, then deletes the local reference. The static field holds its own reference,
@@ -44,7 +43,7 @@ namespace Android.Support.V7.Media {
 			set {
 				if (EMPTY_jfieldId == IntPtr.Zero)
 					EMPTY_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "EMPTY", "Landroid/support/v7/media/MediaRouteSelector;");
-				IntPtr native_value = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject) value);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 				JNIEnv.SetStaticField (class_ref, EMPTY_jfieldId, native_value);
 				JNIEnv.DeleteLocalRef (native_value);
 			}
@@ -151,8 +150,7 @@ namespace Android.Support.V7.Media {
 			// The selector wrapper goes straight into a JValue, so no temporary local reference is
 			// created and nothing is deleted afterwards. This differs from the string and list
 			// arguments elsewhere in this class.
-			bool __ret = JNIEnv.CallBooleanMethod (Handle, id_contains_Landroid_support_v7_media_MediaRouteSelector_, new JValue (selector));
-			return __ret;
+			return JNIEnv.CallBooleanMethod (Handle, id_contains_Landroid_support_v7_media_MediaRouteSelector_, new JValue (selector));
 		}
 
 		static IntPtr id_fromBundle_Landroid_os_Bundle_;
@@ -164,8 +162,7 @@ namespace Android.Support.V7.Media {
 			// instance Handle. The selector this returns owns the local reference from the call.
 			if (id_fromBundle_Landroid_os_Bundle_ == IntPtr.Zero)
 				id_fromBundle_Landroid_os_Bundle_ = JNIEnv.GetStaticMethodID (class_ref, "fromBundle", "(Landroid/os/Bundle;)Landroid/support/v7/media/MediaRouteSelector;");
-			Android.Support.V7.Media.MediaRouteSelector __ret = Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fromBundle_Landroid_os_Bundle_, new JValue (bundle)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fromBundle_Landroid_os_Bundle_, new JValue (bundle)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_hasControlCategory_Ljava_lang_String_;
@@ -325,8 +322,7 @@ namespace Android.Support.V7.Media {
 				// The selector is passed straight as a JValue, so there is no temporary reference
 				// to delete. Only the returned builder's local reference is taken over by its new
 				// wrapper.
-				Android.Support.V7.Media.MediaRouteSelector.Builder __ret = Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector.Builder> (JNIEnv.CallObjectMethod (Handle, id_addSelector_Landroid_support_v7_media_MediaRouteSelector_, new JValue (selector)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector.Builder> (JNIEnv.CallObjectMethod (Handle, id_addSelector_Landroid_support_v7_media_MediaRouteSelector_, new JValue (selector)), JniHandleOwnership.TransferLocalRef);
 			}
 
 			static IntPtr id_build;
@@ -339,8 +335,7 @@ namespace Android.Support.V7.Media {
 				// wrapper that owns the local reference returned by build.
 				if (id_build == IntPtr.Zero)
 					id_build = JNIEnv.GetMethodID (class_ref, "build", "()Landroid/support/v7/media/MediaRouteSelector;");
-				Android.Support.V7.Media.MediaRouteSelector __ret = Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return Java.Lang.Object.GetObject<Android.Support.V7.Media.MediaRouteSelector> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -144,8 +144,7 @@ namespace Android.Support.V7.Media
 				id_fromBundle_Landroid_os_Bundle_ = JNIEnv.GetStaticMethodID (class_ref, "fromBundle", "(Landroid/os/Bundle;)Landroid/support/v7/media/MediaSessionStatus;");
 			// The returned reference is wrapped with TransferLocalRef, so the new
 			// MediaSessionStatus owns it.
-			global::Android.Support.V7.Media.MediaSessionStatus __ret = global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fromBundle_Landroid_os_Bundle_, new JValue (bundle)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fromBundle_Landroid_os_Bundle_, new JValue (bundle)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='android.support.v7.media']/class[@name='MediaSessionStatus.Builder']"
@@ -246,8 +245,7 @@ namespace Android.Support.V7.Media
 				// object, which lets calls chain. For example, new
 				// Builder(x).SetSessionState(MediaSessionStatus.SessionStateEnded).SetQueuePaused(true).Build()
 				// passes 1 and true to Java before building.
-				global::Android.Support.V7.Media.MediaSessionStatus.Builder __ret = global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setExtras_Landroid_os_Bundle_, new JValue (extras)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Media.MediaSessionStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setExtras_Landroid_os_Bundle_, new JValue (extras)), JniHandleOwnership.TransferLocalRef);
 			}
 
 			static IntPtr id_setQueuePaused_Z;
