@@ -14,7 +14,7 @@ if (categories.Count < 2)
 var values = args.Where (a => a.Contains ('=')).Select (a => a.Split ('=', 2)).ToDictionary (a => a [0], a => a [1]);
 string Value (string name, string fallback) => values.TryGetValue (name, out string value) ? value : fallback;
 
-// 1. A selector from categories: the first added twice, the last through AddControlCategories.
+// A selector from categories: the first added twice, the last through AddControlCategories.
 var builder = new MediaRouteSelector.Builder ();
 foreach (string category in categories.Take (categories.Count - 1))
 	builder.AddControlCategory (category);
@@ -22,26 +22,26 @@ builder.AddControlCategory (categories [0]);
 var selector = builder.AddControlCategories (new List<string> { categories [^1] }).Build ();
 Console.WriteLine ($"selector: [{string.Join (", ", selector.ControlCategories)}] has {categories [0]}: {selector.HasControlCategory (categories [0])} empty: {selector.IsEmpty} valid: {selector.IsValid}");
 
-// 2. Combined with another selector.
+// Combined with another selector.
 var other = new MediaRouteSelector.Builder ().AddControlCategory ("example.category.OTHER").Build ();
 var combined = new MediaRouteSelector.Builder (selector).AddSelector (other).Build ();
 Console.WriteLine ($"combined: [{string.Join (", ", combined.ControlCategories)}] contains selector: {combined.Contains (selector)} selector contains combined: {selector.Contains (combined)}");
 
-// 3. Matched against intent filters.
+// Matched against intent filters.
 var sharing = new IntentFilter ();
 sharing.AddCategory (categories [0]);
 var unrelated = new IntentFilter ();
 unrelated.AddCategory ("example.category.UNRELATED");
 Console.WriteLine ($"matches sharing filter: {selector.MatchesControlFilters (new List<IntentFilter> { sharing })} unrelated filter: {selector.MatchesControlFilters (new List<IntentFilter> { unrelated })}");
 
-// 4. Through a Bundle.
+// Through a Bundle.
 var restored = MediaRouteSelector.FromBundle (selector.AsBundle ());
 Console.WriteLine ($"from bundle: [{string.Join (", ", restored.ControlCategories)}]");
 
-// 5. The shared empty selector.
+// The shared empty selector.
 Console.WriteLine ($"Empty: [{string.Join (", ", MediaRouteSelector.Empty.ControlCategories)}] empty: {MediaRouteSelector.Empty.IsEmpty}");
 
-// 6. A session status with every setter.
+// A session status with every setter.
 var extras = new Bundle ();
 extras.PutString ("extra", Value ("extra", "example extra"));
 var status = new MediaSessionStatus.Builder (MediaSessionStatus.SessionStateActive)
@@ -62,6 +62,6 @@ void Print (string label, MediaSessionStatus s)
 }
 Print ("status", status);
 
-// 7. Copied, and through a Bundle.
+// Copied, and through a Bundle.
 Print ("copy", new MediaSessionStatus.Builder (status).Build ());
 Print ("from bundle", MediaSessionStatus.FromBundle (status.AsBundle ()));
